@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class nextbuttonround2completescript : MonoBehaviour {
+
+    // Use this for initialization
+    void Start () {
+        
+    }
+
+    // Update is called once per frame
+    void Update () {
+        
+    }
+
+    /// <summary>
+    /// NGUI click handler that moves on to round 3's mission screen.
+    /// </summary>
+    void OnClick()
+    {
+        SMGameEnvironment.Instance.SceneManager.LoadScreen("09_Round3MissionScene");
+    }
+}
