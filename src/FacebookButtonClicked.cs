@@ -20,6 +20,7 @@ public class FacebookButtonClicked : MonoBehaviour {
 		// Totallabel must carry a UILabel, or GetComponent returns null here.
 		var userMessage=Totallabel.GetComponent<UILabel>();
 		string messagefacebook = userMessage.text;
+		Facebook.Post(messagefacebook, completionHandlerfacebook);
 	}
 	
 	/// <summary>

@@ -19,5 +19,6 @@ public class TwitterButtonClicked : MonoBehaviour {
 	{
 		// Reads the total as it is currently shown on the label.
 		string message=Totallabel.GetComponent<UILabel>().text;
+		Twitter.Post(message);
 	}
 }
