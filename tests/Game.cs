@@ -12,8 +12,8 @@ static class Game
 	// From the splash to round 1 on a first run: the tutorial, then the wait before round 1.
 	public static readonly string[] ToRound1 = { "wait 4", "tap", "wait 1.1", "click Next Button", "wait 1.1", "wait 6.1", "tap", "wait 1.1" };
 
-	// Starts a new game at that scene as the example does, plays the commands and returns what
-	// it printed.
+	// Starts a new game at that scene as the example does (null goes on with the game), plays
+	// the commands and returns what it printed.
 	public static string Play(string scene, params string[] commands)
 	{
 		var output = new StringWriter();
@@ -22,7 +22,8 @@ static class Game
 		try
 		{
 			Scenes.Register();
-			Host.NewGame(scene);
+			if (scene != null)
+				Host.NewGame(scene);
 			foreach (var command in commands)
 				Example.Do(command);
 		}
