@@ -52,7 +52,7 @@ public class ControlTests
 
 	// The splash screen's URL, served from this machine (its host is pointed here, see README).
 	[Fact]
-	public void SplashLoadsTheXmlOrSaysWhyNot()
+	public async Task SplashLoadsTheXmlOrSaysWhyNot()
 	{
 		Assert.Single(Game.Lines(Game.Play("00_SplashScene", "wait 0.1"), "ERROR: "));
 		var listener = new TcpListener(IPAddress.Loopback, 80);
@@ -75,6 +75,6 @@ public class ControlTests
 		{
 			listener.Stop();
 		}
-		serve.Wait();
+		await serve;
 	}
 }
