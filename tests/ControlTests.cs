@@ -12,7 +12,7 @@ public class ControlTests
 	public void MusicButtonFlipsTheVolumeAndItself()
 	{
 		var output = Game.Play("01_MainMenuScene", "look", "click Music On Button", "look", "click Music Off Button", "look");
-		var buttons = Game.Lines(output, "objects: ").Select(l => string.Join(",", l.Split(", ").Where(n => n.StartsWith("Music O"))));
+		var buttons = Game.SeenEach(output, "Music O");
 		Assert.Equal(new[] { "Music On Button", "Music Off Button", "Music On Button" }, buttons);
 		Assert.Equal(1, AudioListener.volume);
 		Game.Play(null, "click Music On Button");
@@ -24,7 +24,7 @@ public class ControlTests
 	{
 		var output = Game.Play("01_MainMenuScene", "look", "click Radio On Button", "look", "click Radio Off Button", "look");
 		Assert.DoesNotContain("has no receiver", output);
-		var buttons = Game.Lines(output, "objects: ").Select(l => string.Join(",", l.Split(", ").Where(n => n.StartsWith("Radio O"))));
+		var buttons = Game.SeenEach(output, "Radio O");
 		Assert.Equal(new[] { "Radio On Button", "Radio Off Button", "Radio On Button" }, buttons);
 		Assert.Equal(new[] { false, true, false }, output.Split("in 01_MainMenuScene").Skip(1).Select(look => look.Contains("playing radio")));
 	}

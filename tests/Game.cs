@@ -43,5 +43,9 @@ static class Game
 	// The objects that the last look saw.
 	public static string[] Seen(string output) => Lines(output, "objects: ").Last().Split(", ");
 
+	// For each look, the objects it saw whose names hold that text, joined by commas.
+	public static string[] SeenEach(string output, string part) =>
+		Lines(output, "objects: ").Select(l => string.Join(",", l.Split(", ").Where(n => n.Contains(part)))).ToArray();
+
 	public static int Deer => GameObject.FindGameObjectsWithTag("deer").Length;
 }

@@ -11,7 +11,7 @@ public class RoundTests
 	public void CountdownShowsItsSpritesWithTouchOffThenStartsTheTimer()
 	{
 		var output = Game.Play("newhuntscene", "wait 0.5", "look", "fire", "wait 1", "look", "wait 1", "look", "wait 1", "look", "wait 1", "look", "fire", "wait 0.5", "look");
-		var sprites = Game.Lines(output, "objects: ").Select(l => string.Join(",", l.Split(", ").Where(n => n.Contains("Sprite"))));
+		var sprites = Game.SeenEach(output, "Sprite");
 		Assert.Equal(new[] { "Start Sprite", "Sprite 3", "Sprite 2", "Sprite 1", "", "" }, sprites);
 		Assert.Single(Game.Lines(output, "touch controls are off"));
 		Assert.Equal(new[] { "60", "60", "60", "60", "60", "59" }, Game.Lines(output, "Time Label: "));

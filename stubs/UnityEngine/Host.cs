@@ -84,12 +84,16 @@ namespace UnityEngine
 			{
 				if (time < timed.due || !invokes.Contains(timed))
 					continue;
-				if (timed.repeat < 0 || timed.target.destroyed)
+				if (timed.target.destroyed)
+				{
+					invokes.Remove(timed);
+					continue;
+				}
+				if (timed.repeat < 0)
 					invokes.Remove(timed);
 				else
 					timed.due += timed.repeat;
-				if (!timed.target.destroyed)
-					Call(timed.target, timed.method, null);
+				Call(timed.target, timed.method, null);
 			}
 			foreach (var routine in routines.ToArray())
 				if (routine.owner.destroyed || !routine.body.MoveNext())

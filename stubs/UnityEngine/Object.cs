@@ -22,7 +22,7 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			var clone = (original as GameObject ?? ((Component)original).gameObject).Clone(null);
+			var clone = Owner(original).Clone(null);
 			clone.transform.position = position;
 			Host.Wake(clone);
 			return original is GameObject ? clone : clone.transform;
@@ -30,7 +30,10 @@ namespace UnityEngine
 
 		public static void Destroy(Object target) => Host.destroying.Add(target);
 
-		public static void DontDestroyOnLoad(Object target) => ((target as GameObject) ?? ((Component)target).gameObject).kept = true;
+		public static void DontDestroyOnLoad(Object target) => Owner(target).kept = true;
+
+		// The game object itself, or the one a component is on.
+		static GameObject Owner(Object target) => target as GameObject ?? ((Component)target).gameObject;
 
 		public static T[] FindObjectsOfType<T>() where T : Object =>
 			Host.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.Prepend<Object>(o)).OfType<T>().ToArray();
@@ -139,8 +142,11 @@ namespace UnityEngine
 				behaviour.awoken = behaviour.started = false;
 			for (var type = GetType(); type != typeof(Component); type = type.BaseType)
 				foreach (var field in type.GetFields(Host.AnyInstance | System.Reflection.BindingFlags.DeclaredOnly))
-					if (field.FieldType.IsDefined(typeof(SerializableAttribute), false) && field.FieldType.IsClass && field.GetValue(this) != null)
-						field.SetValue(copy, typeof(object).GetMethod("MemberwiseClone", Host.AnyInstance).Invoke(field.GetValue(this), null));
+				{
+					var group = field.GetValue(this);
+					if (group != null && field.FieldType.IsClass && field.FieldType.IsDefined(typeof(SerializableAttribute), false))
+						field.SetValue(copy, typeof(object).GetMethod("MemberwiseClone", Host.AnyInstance).Invoke(group, null));
+				}
 			return copy;
 		}
 	}
