@@ -90,7 +90,7 @@ public class GameManagersroundtwo : MonoBehaviour {
 	{
 		ammo++;
 		// Each press counts one shot. The fifth press ends the round two seconds later.
-		if(ammo>=5)
+		if(ammo>=5&&!isammonull)
 		{
 			isammonull=true;
 			Invoke("gameoverfunction",2);

@@ -208,7 +208,7 @@ public class vp_FPShotgunReloader : vp_FPWeaponReloader
 	
 	/// <summary>
 	/// Plays the outro, then fires if a shot was requested during the reload. Without set 1 clips,
-	/// only the sound is stopped.
+	/// it fires at once.
 	/// </summary>
 	protected virtual void DoAbortReload()
 	{
@@ -236,6 +236,14 @@ public class vp_FPShotgunReloader : vp_FPWeaponReloader
 				m_FireWhenDoneReloading = false;
 				
 			}, null);
+		}
+		else
+		{
+			// without an outtro, fire at once and end the abort
+			if (m_FireWhenDoneReloading && m_Player.Attack.TryStart())
+				m_Player.Attack.Start(0.1f);
+			m_AbortReload = false;
+			m_FireWhenDoneReloading = false;
 		}
 	}
 	

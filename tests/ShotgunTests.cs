@@ -46,6 +46,15 @@ public class ShotgunTests
 		Assert.False(Player.Zoom.Active);
 	}
 
+	// Without set 1 clips, a shot asked for during set 2 fires when its outro ends, and the next
+	// reload goes on to capacity.
+	[Fact]
+	public void FireDuringASetTwoOnlyReloadFiresAndLaterReloadsFill()
+	{
+		var output = PlayWith(r => r.AnimationReloadFadeIn = null, "reload", "wait 0.5", "fire", "wait 1", "look", "reload", "wait 3", "look");
+		Assert.Equal(new[] { "0", "4" }, Game.Lines(output, "ammo "));
+	}
+
 	[Fact]
 	public void WieldingPosesTheModelAndKeepsItsClip()
 	{
