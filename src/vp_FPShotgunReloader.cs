@@ -1,6 +1,5 @@
 using UnityEngine;
 using PathologicalGames;
-using UnityEngine;
 
 
 /// <summary>
@@ -45,9 +44,9 @@ public class vp_FPShotgunReloader : vp_FPWeaponReloader
 			ReloadDuration = 0.0f;
 		
 		// hook up this component to an inventory, if one can be found
-		vp_SimpleInventory m_Inventory = this.transform.root.GetComponentInChildren<vp_SimpleInventory>();
+		vp_SimpleInventory inventory = this.transform.root.GetComponentInChildren<vp_SimpleInventory>();
 		// Runs only when an enabled vp_SimpleInventory exists under the same root.
-		this.enabled = (m_Inventory != null && m_Inventory.enabled);
+		this.enabled = (inventory != null && inventory.enabled);
 	}
 	
 	
@@ -135,11 +134,11 @@ public class vp_FPShotgunReloader : vp_FPWeaponReloader
 			return;
 		
 		// The weapon name serves as the ammo type. An empty name adds nothing.
-		string m_AmmoType = m_Player.CurrentWeaponName.Get();
+		string ammoType = m_Player.CurrentWeaponName.Get();
 		
 		// add 1 ammo
-		if (!string.IsNullOrEmpty(m_AmmoType))
-			m_Player.AddAmmo.Try(m_AmmoType, 1);
+		if (!string.IsNullOrEmpty(ammoType))
+			m_Player.AddAmmo.Try(ammoType, 1);
 		
 		// save lots of early operations if we're playing the animation of adding the last 1 ammo
 		if (m_Player.CurrentWeaponAmmoCount.Get() == 1 && m_HaveReload2Anims && m_Weapon.WeaponModel.animation.IsPlaying(AnimationReload2.name))
