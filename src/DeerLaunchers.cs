@@ -21,7 +21,7 @@ public class DeerLaunchers : MonoBehaviour {
 		// The integer Range excludes its max, so chance is 0, 1 or 2, one per spawn point.
 		int chance = Random.Range (0,3);
 		if(chance == 0){
-			Instantiate(deer,position1.position,Quaternion.identity);;
+			Instantiate(deer,position1.position,Quaternion.identity);
 			// Round 3 adds a deer at the next point, so each wave there spawns two.
 			if(Application.loadedLevelName == "10_Round3Scene"){
 				Instantiate (deer,position2.position,Quaternion.identity);

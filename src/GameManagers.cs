@@ -39,9 +39,9 @@ public class GameManagers : MonoBehaviour {
 		
 		InvokeRepeating ("decreasetime",0.5f,1);
 	}
-	void increasekills(int temp){
-		// Kills accumulate by temp and the round score mirrors them each time.
-		kills = kills + temp;
+	void increasekills(int points){
+		// Kills accumulate by points and the round score mirrors them each time.
+		kills = kills + points;
 		killslabel.text = kills.ToString ();
         GameScoreManager.round1score = kills;
 

@@ -32,8 +32,8 @@ public class GameManagersroundthree : MonoBehaviour {
 		// First tick after 0.5 s, then every second; Start does not call this.
 		InvokeRepeating ("decreasetime",0.5f,1);
 	}
-	void increasekills(int temp){
-		kills = kills + temp;
+	void increasekills(int points){
+		kills = kills + points;
 		killslabel.text = kills.ToString ();
         GameScoreManager.round3score = kills;
 		

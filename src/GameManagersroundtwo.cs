@@ -51,11 +51,11 @@ public class GameManagersroundtwo : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// temp is the points for one kill. Two deer at 100 each make 200.
+	/// points is the score for one kill. Two deer at 100 each make 200.
 	/// </summary>
-	void increasekills(int temp)//temp -> score
+	void increasekills(int points)
 	{
-		kills+=temp;
+		kills+=points;
 		killslabel.text=kills+"";//for kill count
 		GameScoreManager.round2score=kills;
 	}
@@ -76,10 +76,10 @@ public class GameManagersroundtwo : MonoBehaviour {
 	void gameoverfunction()
 	{
 		// Deer still on screen are removed before the results screen loads.
-		GameObject[] temparray = GameObject.FindGameObjectsWithTag ("deer");
-		foreach (GameObject tempobject in temparray)
+		GameObject[] deersarray = GameObject.FindGameObjectsWithTag ("deer");
+		foreach (GameObject deer in deersarray)
 		{
-			Destroy (tempobject);
+			Destroy (deer);
 		}
 		isgameover=true;
 		GameObject.Find("DeerLaunchers").SendMessage("stopdeerlaunch");
