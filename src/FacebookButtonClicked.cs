@@ -18,8 +18,8 @@ public class FacebookButtonClicked : MonoBehaviour {
 	
 	void OnClick(){
 		// Totallabel must carry a UILabel, or GetComponent returns null here.
-		var userMessage=Totallabel.GetComponent<UILabel>();
-		string messagefacebook = userMessage.text;
+		var label=Totallabel.GetComponent<UILabel>();
+		string messagefacebook = label.text;
 		Facebook.Post(messagefacebook, completionHandlerfacebook);
 	}
 	

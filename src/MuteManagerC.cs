@@ -10,10 +10,10 @@ public class MuteManagerC : MonoBehaviour {
 		muteonobject=GameObject.Find("Music Off Button");
 		muteoffobject=GameObject.Find("Music On Button");
 
-		// Both are hidden first so changethings leaves exactly one visible.
+		// Both are hidden first so syncstate leaves exactly one visible.
 		NGUITools.SetActive(muteonobject,false);
 		NGUITools.SetActive(muteoffobject,false);
-		changethings();
+		syncstate();
 		SMGameEnvironment.Instance.SceneManager.TransitionPrefab = "Transitions/SMFadeTransition";
 	}
 	
@@ -22,7 +22,7 @@ public class MuteManagerC : MonoBehaviour {
 
 	}
 
-	void changethings()
+	void syncstate()
 	{
 		if(AudioListener.volume==0)
 		{
@@ -44,11 +44,11 @@ public class MuteManagerC : MonoBehaviour {
 		if(AudioListener.volume==0)
 		{
 			AudioListener.volume=1;
-			changethings();	
+			syncstate();	
 		}
 		else{
 			AudioListener.volume=0;
-			changethings();
+			syncstate();
 		}
 	}
 }

@@ -15,7 +15,7 @@ public class RadioManagerC : MonoBehaviour {
 		NGUITools.SetActive(radiooffobject,false);
 		// The radio always starts off when this scene loads, so Start sends "stopradio".
 		isradioon=false;
-		changethings();
+		syncstate();
 	}
 	
 	// Update is called once per frame
@@ -23,7 +23,7 @@ public class RadioManagerC : MonoBehaviour {
 		
 	}
 	
-	void changethings()
+	void syncstate()
 	{
 		if(isradioon==true)
 		{
@@ -49,11 +49,11 @@ public class RadioManagerC : MonoBehaviour {
 		if(isradioon==true)
 		{
 			isradioon=false;
-			changethings();
+			syncstate();
 		}
 		else{
 			isradioon=true;
-			changethings();
+			syncstate();
 		}
 	}
 }
